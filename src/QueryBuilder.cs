@@ -334,7 +334,7 @@ namespace PDF_Convert
 
                     temp = "";
 
-                    if (lbxCriteria.Items.Count > 0)
+                    if (rdoCriteria.Checked && lbxCriteria.Items.Count > 0)
                     {
                         for (k = 0; k < lbxCriteria.Items.Count; k++)
                         {
@@ -351,8 +351,7 @@ namespace PDF_Convert
                 {
                   
                     // The result is taken from the displayed text, but ExecuteQuery reads the
-                    // column list and the criteria from the list boxes directly. The "All Rows"
-                    // option is not consulted, so any criteria still listed are applied.
+                    // column list and the criteria from the list boxes directly.
                     dtQueried = ExecuteQuery(txtFinalQuery.Text);
 
                     Close();
@@ -430,10 +429,9 @@ namespace PDF_Convert
 
                 String temp = query.Trim();
 
-                // Skips the 7 characters of the "SHOW " prefix plus one more; the result is never
-                // read, because the filter below rebuilds its conditions from lbxCriteria rather
-                // than from the query text.
-                String columns = temp.Substring(7);
+                // Skips the "SHOW " prefix; the result is never read, because the filter below
+                // rebuilds its conditions from lbxCriteria rather than from the query text.
+                String columns = temp.Substring("SHOW ".Length);
 
                 bool f_AND = false;
                 bool f_Row = true;
@@ -452,7 +450,7 @@ namespace PDF_Convert
 
                     f_Row = true;
 
-                    for (int c = 0; c < lbxCriteria.Items.Count; c++)
+                    for (int c = 0; rdoCriteria.Checked && c < lbxCriteria.Items.Count; c++)
                     {
                         String test = lbxCriteria.Items[c].ToString();
 

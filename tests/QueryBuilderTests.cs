@@ -230,5 +230,42 @@ namespace PDF_Convert.Tests
             Assert.Equal(DialogResult.Cancel, qb.DialogResult);
             Assert.Empty(qb.GetData().Columns);
         }
+
+        [Fact]
+        public void AllRowsIgnoresTheListedCriteria()
+        {
+            Open(Fruit());
+            ToCriteria("Name");
+            AddCriterion(null, "Qty", "=", "5");
+            Click("rdoAllRows");
+            Click("btnNext");
+            Assert.Equal("SHOW Name ", qb.GetFinalQuery());
+
+            Click("btnBack");
+            Click("rdoCriteria");
+            Click("btnNext");
+            Assert.Equal("SHOW Name \nWHERE Qty = 5 ", qb.GetFinalQuery());
+
+            Click("btnBack");
+            Click("rdoAllRows");
+            Click("btnNext");
+            Click("btnNext");
+            Assert.Equal(4, qb.GetData().Rows.Count);
+        }
+
+        [Fact]
+        public void FinishWithAOneLetterColumn()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("A");
+            table.Rows.Add("x");
+            Open(table);
+            Click("btnAdd");
+            Click("btnNext");
+            Click("btnNext");
+            Click("btnNext");
+
+            Assert.Equal("x", qb.GetData().Rows.Cast<DataRow>().Single()["A"]);
+        }
     }
 }
