@@ -16,21 +16,27 @@ namespace PDF_Convert
             this.connString = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + file + "; User Id=" + uid + "; Password=" + pwd;
             connection = new OleDbConnection(connString);
             connection.Open();
-            foreach (object ob in tableList)
+            try
             {
-                // The table name is quoted because it comes from the file's schema and is placed
-                // straight into the SQL text.
-                query = "Select * from " + QuoteName(ob.ToString());
-                command = new OleDbCommand(query, connection);
-                dr = command.ExecuteReader();
-                dt = new DataTable();
-                dt.Load(dr);
+                foreach (object ob in tableList)
+                {
+                    // The table name is quoted because it comes from the file's schema and is
+                    // placed straight into the SQL text.
+                    query = "Select * from " + QuoteName(ob.ToString());
+                    command = new OleDbCommand(query, connection);
+                    dr = command.ExecuteReader();
+                    dt = new DataTable();
+                    dt.Load(dr);
 
-                // Tables are added in the same order as tableList, so index i matches name i.
-                ds.Tables.Add(dt);
-                dr.Close();
+                    // Tables are added in the same order as tableList, so index i matches name i.
+                    ds.Tables.Add(dt);
+                    dr.Close();
+                }
             }
-            connection.Close();
+            finally
+            {
+                connection.Close();
+            }
 
             return ds;
         }
@@ -41,14 +47,20 @@ namespace PDF_Convert
             connection = new OleDbConnection(connString);
             connection.Open();
 
-            query = "Select * from " + QuoteName(tableName);
-            command = new OleDbCommand(query, connection);
-            dr = command.ExecuteReader();
-            dt = new System.Data.DataTable();
-            dt.Load(dr);
+            try
+            {
+                query = "Select * from " + QuoteName(tableName);
+                command = new OleDbCommand(query, connection);
+                dr = command.ExecuteReader();
+                dt = new System.Data.DataTable();
+                dt.Load(dr);
 
-            dr.Close();
-            connection.Close();
+                dr.Close();
+            }
+            finally
+            {
+                connection.Close();
+            }
 
             return dt;
         }

@@ -359,6 +359,8 @@ namespace PDF_Convert
             }
             catch(Exception ex)
             {
+                // Finish has already set the result to Yes; a failed query keeps the dialog open.
+                DialogResult = DialogResult.None;
                 MessageBox.Show(ex.Message,"Query Builder",MessageBoxButtons.OK,MessageBoxIcon.Error);
             }
         }
@@ -458,19 +460,22 @@ namespace PDF_Convert
                         // Each criterion string has the form "[AND|OR ]column operator value", as
                         // built by btnAddCriteria_Click. Stripping the prefix leaves "column
                         // operator value", which is split on the operator.
-                        if (test.StartsWith("AND"))
+                        if (test.StartsWith("AND "))
                         {
                             condition = test.Substring(3);
                         }
-                        if (test.StartsWith("OR"))
+                        if (test.StartsWith("OR "))
                         {
                             condition = test.Substring(2);
                         }
 
                         // The two-character operators must be tested before "=", ">" and "<". "a
                         // <= 5" also contains "<" and "=", so testing the single characters first
-                        // would split it wrongly.
-                        if (condition.Contains("<>"))
+                        // would split it wrongly. A text operator's value may itself hold "=", "<"
+                        // or ">", so the symbol operators are tried only when no text operator is
+                        // there.
+                        bool textOperator = condition.Contains(" Contains ") || condition.Contains(" Starts With ") || condition.Contains(" Ends With ");
+                        if (!textOperator && condition.Contains("<>"))
                         {
                             String[] cons = { "<>" };
                             String[] arrayCondition = condition.Split(cons, StringSplitOptions.RemoveEmptyEntries);
@@ -478,8 +483,8 @@ namespace PDF_Convert
                             String right = arrayCondition[1].Trim();
 
                             // Numeric operators parse both the cell text and the typed value as
-                            // decimal. A cell that is empty or not numeric throws; the catch below
-                            // then shows the message and returns the partly filled table.
+                            // decimal. A cell that is empty or not numeric throws, and the error
+                            // goes on to btnNext_Click, which shows it and keeps the dialog open.
                             Decimal l = Convert.ToDecimal(dtRow[left].ToString());
                             Decimal r1 = Convert.ToDecimal(right);
                             if (l != r1)
@@ -487,7 +492,7 @@ namespace PDF_Convert
                             else
                                 f_AND = false;
                         }
-                        else if (condition.Contains("<="))
+                        else if (!textOperator && condition.Contains("<="))
                         {
                             String[] cons = { "<=" };
                             String[] arrayCondition = condition.Split(cons, StringSplitOptions.RemoveEmptyEntries);
@@ -501,7 +506,7 @@ namespace PDF_Convert
                             else
                                 f_AND = false;
                         }
-                        else if (condition.Contains(">="))
+                        else if (!textOperator && condition.Contains(">="))
                         {
                             String[] cons = { ">=" };
                             String[] arrayCondition = condition.Split(cons, StringSplitOptions.RemoveEmptyEntries);
@@ -515,7 +520,7 @@ namespace PDF_Convert
                             else
                                 f_AND = false;
                         }
-                        else if (condition.Contains("="))
+                        else if (!textOperator && condition.Contains("="))
                         {
                             char[] cons = { '=' };
                             String[] arrayCondition = condition.Split(cons);
@@ -529,7 +534,7 @@ namespace PDF_Convert
                             else
                                 f_AND = false;
                         }
-                        else if (condition.Contains(">"))
+                        else if (!textOperator && condition.Contains(">"))
                         {
                             char[] cons = { '>' };
                             String[] arrayCondition = condition.Split(cons);
@@ -543,7 +548,7 @@ namespace PDF_Convert
                             else
                                 f_AND = false;
                         }
-                        else if (condition.Contains("<"))
+                        else if (!textOperator && condition.Contains("<"))
                         {
                             char[] cons = { '<' };
                             String[] arrayCondition = condition.Split(cons);
@@ -607,7 +612,7 @@ namespace PDF_Convert
                         // Conditions are folded strictly left to right with no precedence: "A OR B
                         // AND C" is evaluated as "(A OR B) AND C". For example, with A=true,
                         // B=false and C=false, the row is rejected.
-                        if (test.StartsWith("AND"))
+                        if (test.StartsWith("AND "))
                         {
                             if (!f_Row)
                             {
@@ -618,7 +623,7 @@ namespace PDF_Convert
                                 f_Row = f_AND;
                             }
                         }
-                        else if (test.StartsWith("OR"))
+                        else if (test.StartsWith("OR "))
                         {
                             if (f_Row)
                             {
@@ -657,9 +662,9 @@ namespace PDF_Convert
                     }
                 }
             }
-            catch(Exception ex)
+            catch(Exception)
             {
-                MessageBox.Show(ex.Message,"Query Builder",MessageBoxButtons.OK,MessageBoxIcon.Error);
+                throw;
             }
             return dt_queried;
         }
@@ -704,6 +709,7 @@ namespace PDF_Convert
                     if (selected != null && selected != "")
                         txtValue.Text = selected;
                 }
+                sv.Dispose();
             }
             catch (Exception ex)
             {
@@ -775,11 +781,11 @@ namespace PDF_Convert
                     // leading space, which Trim removes during parsing.
                     if (lbxCriteria.Items.Count > 0)
                     {
-                        if (lbxCriteria.Items[0].ToString().StartsWith("OR"))
+                        if (lbxCriteria.Items[0].ToString().StartsWith("OR "))
                         {
                             temp = lbxCriteria.Items[0].ToString().Substring(2);
                         }
-                        else if (lbxCriteria.Items[0].ToString().StartsWith("AND"))
+                        else if (lbxCriteria.Items[0].ToString().StartsWith("AND "))
                         {
                             temp = lbxCriteria.Items[0].ToString().Substring(3);
                         }

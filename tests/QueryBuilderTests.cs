@@ -213,6 +213,27 @@ namespace PDF_Convert.Tests
         }
 
         [Fact]
+        public void ColumnsWhoseNamesBeginWithOrAndAnd()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("ORDERS", typeof(int));
+            table.Columns.Add("ANDES");
+            table.Rows.Add(1, "x");
+            table.Rows.Add(2, "y");
+            Open(table);
+            ToCriteria("ANDES");
+            AddCriterion(null, "ORDERS", "=", "2");
+            AddCriterion("AND", "ANDES", "Contains", "y");
+            Get<ListBox>("lbxCriteria").SelectedIndex = 1;
+            Click("btnRemoveCriteria");
+            Assert.Equal(new[] { "ORDERS = 2" }, Items("lbxCriteria"));
+
+            Click("btnNext");
+            Click("btnNext");
+            Assert.Equal("y", qb.GetData().Rows.Cast<DataRow>().Single()["ANDES"]);
+        }
+
+        [Fact]
         public void BackAndCancel()
         {
             Open(Fruit());
