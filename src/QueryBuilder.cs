@@ -87,7 +87,7 @@ namespace PDF_Convert
             }
         }
 
-        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        private void rdoCriteria_CheckedChanged(object sender, EventArgs e)
         {
             if (rdoCriteria.Checked)
             {
@@ -1277,7 +1277,7 @@ namespace PDF_Convert
             this.rdoCriteria.TabStop = true;
             this.rdoCriteria.Text = "Only Rows meeting Criteria ";
             this.rdoCriteria.UseVisualStyleBackColor = true;
-            this.rdoCriteria.CheckedChanged += new System.EventHandler(this.radioButton2_CheckedChanged);
+            this.rdoCriteria.CheckedChanged += new System.EventHandler(this.rdoCriteria_CheckedChanged);
             // 
             // rdoAllRows
             // 
