@@ -884,7 +884,7 @@ namespace PDF_Convert
 
             try
             {
-                Decimal k = Convert.ToDecimal(str);
+                Convert.ToDecimal(str);
             }
             catch (Exception)
             {
