@@ -321,8 +321,8 @@ namespace PDF_Convert
                     int k = 0;
 
                     // Joins the column names with ", ". The last name is appended after the loop
-                    // with no separator, so k ends at Count-1. Step 1 guarantees at least one
-                    // column is selected.
+                    // with no separator, so k ends at Count-1. The column page guarantees at least
+                    // one column is selected.
                     for (k = 0; k < lbxSelectedColumns.Items.Count - 1; k++)
                     {
                         temp = temp + lbxSelectedColumns.Items[k].ToString() + ", ";
